@@ -63,6 +63,16 @@ namespace QuaroRia.Tests
             return text;
         }
 
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         public static void WaitFor(Func<bool> condition, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
