@@ -168,8 +168,8 @@ static void applyColours(MagickWand *wand, const ImageOptions *o)
         return;
     }
     if (o->bits == 1) {
-        MagickSetImageColorspace(wand, GRAYColorspace);
         MagickThresholdImage(wand, QuantumRange / 2);
+        MagickQuantizeImage(wand, 2, GRAYColorspace, 0, MagickFalse, MagickFalse);
         MagickSetImageType(wand, BilevelType);
     } else if (o->bits == 8 || o->bits == 4) {
         MagickQuantizeImage(wand, o->bits == 8 ? 256 : 16,
@@ -190,7 +190,7 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
     double w, h;
     int width, height, result = 0;
     MagickWand *wand, *image;
-    char *path;
+    char *path, *format, target[4200];
 
     if (!doc || !o || !savePath)
         return -1;
@@ -235,6 +235,8 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
     MagickSetImageUnits(image, PixelsPerInchResolution);
     MagickSetImageResolution(image, o->xDpi, o->yDpi);
     MagickSetImageFormat(image, formatName(o->format));
+    if (o->format == 4 && o->bits != 1)   /* PNG: keep the colour type that the bits ask for */
+        MagickSetImageFormat(image, o->bits == 24 ? (o->grayScale ? "PNG" : "PNG24") : "PNG8");
     MagickSetImageDepth(image, 8);
     applyColours(image, o);
     if (o->format == 2)
@@ -243,6 +245,9 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
         MagickSetImageCompression(image, tiffCompression(o->tiffCompression, o->bits));
 
     path = unixPath(savePath);
+    format = MagickGetImageFormat(image);   /* the options' format, whatever the extension */
+    snprintf(target, sizeof(target), "%s:%s", format, path);
+    MagickRelinquishMemory(format);
     wand = NewMagickWand();
     if (o->format == 3 && o->tiffMutableFrames && bAppend && access(path, F_OK) == 0) {
         if (MagickReadImage(wand, path) == MagickFalse)
@@ -252,7 +257,7 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
     if (result == 0) {
         MagickAddImage(wand, image);
         MagickResetIterator(wand);
-        if (MagickWriteImages(wand, path, MagickTrue) == MagickFalse)
+        if (MagickWriteImages(wand, target, MagickTrue) == MagickFalse)
             result = -5;
     }
     free(path);

@@ -10,16 +10,7 @@ namespace QuaroRia.Tests
     {
         static OptionItem Image()
         {
-            OptionItem opi = new OptionItem();
-            opi.ImgType = 1;
-            opi.DpiX = 150;
-            opi.DpiY = 150;
-            opi.BitCount = 0;
-            opi.GrayScale = 0;
-            opi.JpgQuality = 80;
-            opi.TiffCompress = 0;
-            opi.Tiff_IsAppend = 0;
-            return opi;
+            return TasksTests.Options(null, null, 1);
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace QuaroRia.Tests
 {
     public class TasksTests
     {
-        static OptionItem Options(string pdf, string outDir, int imgType)
+        internal static OptionItem Options(string pdf, string outDir, int imgType)
         {
             OptionItem opi = new OptionItem();
             opi.index = 0;
