@@ -241,8 +241,6 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
     applyColours(image, o);
     if (o->format == 2)
         MagickSetImageCompressionQuality(image, (size_t)o->jpegQuality);
-    if (o->format == 3)
-        MagickSetImageCompression(image, tiffCompression(o->tiffCompression, o->bits));
 
     path = unixPath(savePath);
     format = MagickGetImageFormat(image);   /* the options' format, whatever the extension */
@@ -255,6 +253,8 @@ int ExportSingleImage(int hPDF, int hOptions, int nPage, const char *savePath, i
         MagickSetLastIterator(wand);
     }
     if (result == 0) {
+        if (o->format == 3)
+            MagickSetCompression(wand, tiffCompression(o->tiffCompression, o->bits));
         MagickAddImage(wand, image);
         MagickResetIterator(wand);
         if (MagickWriteImages(wand, target, MagickTrue) == MagickFalse)
