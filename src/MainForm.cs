@@ -106,7 +106,6 @@ namespace QuaroRia
                 OptionItem opi = new OptionItem();
                 opi.index = m_items.Count;
                 opi.path = fileName;
-                opi.UseDefault = true;
                 m_items.Add(opi);
                 listView_files.Items.Add(new ListViewItem(new string[] { fileName, "默认", "等待" }));
             }
