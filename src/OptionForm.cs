@@ -294,12 +294,10 @@ namespace QuaroRia
                     groupBox_tgaSetting.Visible = false;
 
                     // BitCount is an index into the visible format's combo box, not a bit depth.
-                    // The JPEG list has only two entries ("24", "8"), so any index above 1 is
-                    // reset to 0 (24-bit) before assigning SelectedIndex, which would otherwise
-                    // throw ArgumentOutOfRangeException. The reset is written into m_opi itself,
-                    // so it sticks even if the dialog is then cancelled.
-                    if (m_opi.BitCount > 1) m_opi.BitCount = 0;
-                    comboBox_jpegBitCount.SelectedIndex = m_opi.BitCount;
+                    // The JPEG list has only two entries ("24", "8"), so any index above 1 shows
+                    // as 0 (24-bit), as SelectedIndex would otherwise throw
+                    // ArgumentOutOfRangeException. m_opi keeps its value until OK.
+                    comboBox_jpegBitCount.SelectedIndex = (m_opi.BitCount > 1) ? 0 : m_opi.BitCount;
                     textBox_jpegQuality.Text = m_opi.JpgQuality.ToString();
                     break;
                 case 2:
@@ -348,9 +346,8 @@ namespace QuaroRia
 
                     // The GIF list is "8", "4", "1", so the same BitCount index means a different
                     // depth here. For example, index 1 is 8-bit for BMP, TIFF, PNG and PCX but
-                    // 4-bit for GIF. Indexes above 2 fall back to 0 (8-bit).
-                    if (m_opi.BitCount > 2) m_opi.BitCount = 0;
-                    comboBox_gifBitCount.SelectedIndex = m_opi.BitCount;
+                    // 4-bit for GIF. Indexes above 2 show as 0 (8-bit).
+                    comboBox_gifBitCount.SelectedIndex = (m_opi.BitCount > 2) ? 0 : m_opi.BitCount;
                     radioButton_gifGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
                     radioButton_gifColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
                     break;
@@ -377,9 +374,8 @@ namespace QuaroRia
                     groupBox_tgaSetting.Visible = true;
 
                     // The TGA list is "24", "8", "4", with no 1-bit entry. Index 3, valid for the
-                    // four-entry formats, is reset to 0 here.
-                    if (m_opi.BitCount > 2) m_opi.BitCount = 0;
-                    comboBox_tgaBitCount.SelectedIndex = m_opi.BitCount;
+                    // four-entry formats, shows as 0 here.
+                    comboBox_tgaBitCount.SelectedIndex = (m_opi.BitCount > 2) ? 0 : m_opi.BitCount;
                     radioButton_tgaGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
                     radioButton_tgaColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
                     break;
@@ -522,9 +518,15 @@ namespace QuaroRia
                     break;
                 case 1:
                     m_opi.BitCount = comboBox_jpegBitCount.SelectedIndex;
-                    // Non-numeric quality text throws FormatException. Only the label shows the
-                    // 10–100 range.
-                    m_opi.JpgQuality = Convert.ToInt32(textBox_jpegQuality.Text);
+                    // Quality text that is not a number is refused with a message. Only the label
+                    // shows the 10–100 range.
+                    int jpgQuality;
+                    if (!int.TryParse(textBox_jpegQuality.Text, out jpgQuality))
+                    {
+                        MessageBox.Show(this, "请输入数字");
+                        return false;
+                    }
+                    m_opi.JpgQuality = jpgQuality;
                     break;
                 case 2:
                     m_opi.BitCount = comboBox_tiffBitCount.SelectedIndex;

@@ -151,20 +151,19 @@ namespace QuaroRia
                             // exports page 2 twice. Pages stay in the order they are written.
                             if (s2.Count() == 1)
                             {
-                                // Convert.ToInt32 throws FormatException on text that is not a
-                                // number, such as an empty item from "1,,3". Out-of-range pages
-                                // are silently dropped.
-                                int n1 = Convert.ToInt32(s2[0]);
-                                if (n1 > 0 && n1 <= nPageCount)
+                                // Items that are not a number, such as the empty one in "1,,3",
+                                // and out-of-range pages are silently dropped.
+                                int n1;
+                                if (int.TryParse(s2[0], out n1) && n1 > 0 && n1 <= nPageCount)
                                 {
                                     t_ResultList.Add(n1);
                                 }
                             }
                             else
                             {
-                                int n1 = Convert.ToInt32(s2[0]);
-                                int n2 = Convert.ToInt32(s2[1]);
-                                if (n1 > 0 && n2 > 0 && n1 <= nPageCount && n2 <= nPageCount)
+                                int n1, n2;
+                                if (int.TryParse(s2[0], out n1) && int.TryParse(s2[1], out n2)
+                                    && n1 > 0 && n2 > 0 && n1 <= nPageCount && n2 <= nPageCount)
                                 {
                                     // When the first bound is larger, only the two endpoints are
                                     // added, not the pages between; "7-3" yields 7 and 3.
@@ -532,6 +531,7 @@ namespace QuaroRia
                 
 
                 int nResult = -1;
+                bool bFailed = false;
 
                 for (int i = 0; i < pageList.Count; i++)
                 {
@@ -547,9 +547,10 @@ namespace QuaroRia
                     {//全部
                         imageName = strOutputPath + "\\" + strFileName + imageType;
                     }
-		            // nResult is overwritten on every page, so only the last exported page decides
-		            // the final state reported below; 0 means success.
+		            // 0 means success; bFailed remembers any page that failed, for the final state
+		            // reported below.
 		            nResult = ExportSingleImage(hPdf, hImg, page, imageName, m_opi.Tiff_IsAppend == 1 ? true : false);
+                    if (nResult != 0) bFailed = true;
                     if (nResult == 0 && Tasks.PageProgressDelegateMethod != null)
                     {
                         // Passes the 1-based position within pageList, not the PDF page number;
@@ -573,9 +574,9 @@ namespace QuaroRia
 
                 if (Tasks.TotalProgressDelegateMethod != null)
                 {
-                    // state becomes 1 when the last export returned 0 and 2 otherwise; it is only
+                    // state becomes 1 when every export returned 0 and 2 otherwise; it is only
                     // set when a listener is attached.
-                    if (nResult == 0)
+                    if (nResult == 0 && !bFailed)
                     {
                         m_opi.state = 1;
                     }
@@ -603,8 +604,8 @@ namespace QuaroRia
         public void stop()
         {
             // Thread.Abort stops the worker even in the middle of a native export, so handles
-            // opened by that job are not closed.
-            t.Abort();
+            // opened by that job are not closed. Before start there is no worker to stop.
+            if (t != null) t.Abort();
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace QuaroRia.Tests
         }
 
         [Fact]
-        public void OkRefusesAnEmptyFolderAndCustomPagesThatAreEmptyOrEndInASeparator()
+        public void OkRefusesAnEmptyFolderBadCustomPagesAndAJpegQualityThatIsNoNumber()
         {
             using (WorkDir wd = new WorkDir())
             using (OptionForm form = new OptionForm(true, new ArrayList(), Image()))
@@ -102,6 +102,10 @@ namespace QuaroRia.Tests
                     Ui.Get<TextBox>(form, "textBox_pageRangeCustom").Text = pages;
                     Assert.Equal("自定义页码必须以数字结束", Ui.Message(() => Ui.Click(form, "button_option_ok")));
                 }
+                Ui.Get<TextBox>(form, "textBox_pageRangeCustom").Text = "1";
+
+                Ui.Get<TextBox>(form, "textBox_jpegQuality").Text = "abc";
+                Assert.Equal("请输入数字", Ui.Message(() => Ui.Click(form, "button_option_ok")));
 
                 Assert.True(form.Visible);
                 Assert.False(confirmed);

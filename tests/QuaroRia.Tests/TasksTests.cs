@@ -64,7 +64,7 @@ namespace QuaroRia.Tests
             {
                 OptionItem opi = Options(Pdf.Make(wd.File("doc.pdf"), 5), wd.Path, 3);
                 opi.PageRange = 5;
-                opi.CustomPages = "1,4-2";   // a backward range gives its two ends only
+                opi.CustomPages = "1,,4-2";   // an empty item is dropped; a backward range gives its two ends only
                 opi.DpiX = 144;
 
                 Assert.Equal(new[] { "start 3", "page 1", "page 2", "page 3", "state 1" }, Convert(opi));
@@ -124,7 +124,7 @@ namespace QuaroRia.Tests
         }
 
         [Fact]
-        public void FileThatIsNotAPdfEndsWithState2()
+        public void FileThatIsNotAPdfOrAPageThatFailsEndsWithState2()
         {
             using (WorkDir wd = new WorkDir())
             {
@@ -133,6 +133,11 @@ namespace QuaroRia.Tests
                 opi.PageRange = 1;
 
                 Assert.Equal("state 2", Convert(opi).Last());
+
+                // page 1 cannot be written where a folder has its name; page 2 is written
+                opi = Options(Pdf.Make(wd.File("doc.pdf"), 2), wd.Path, 3);
+                Directory.CreateDirectory(wd.File("doc/doc10001.png"));
+                Assert.Equal(new[] { "start 2", "page 2", "state 2" }, Convert(opi));
             }
         }
 
