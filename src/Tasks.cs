@@ -229,29 +229,29 @@ namespace QuaroRia
                 String[] templateList = Regex.Split(m_opi.Template, "<File_Name>", RegexOptions.IgnoreCase);
 
                 string prefix = templateList[0];
-                string subfix = templateList[1];
+                string suffix = templateList[1];
 
                 if (m_opi.ReplaceMode == 0)
                 {//阿拉伯数字
-                    if (prefix.Length != 0 && subfix.Length != 0)
+                    if (prefix.Length != 0 && suffix.Length != 0)
                     {
                         // "#" stands for a zero digit; the counter starts from the written value
                         // plus the page. "##" with page 5 gives "05", "10" with page 3 gives "13".
                         // A result wider than the template is not cut, so "9" with page 12 gives
                         // "21".
                         prefix = prefix.Replace("#", "0");
-                        subfix = subfix.Replace("#", "0");
-                        fileName = strOutputPath + "\\" + (Convert.ToInt32(prefix) + nPage).ToString().PadLeft(prefix.Length, '0') + strFileName + (Convert.ToInt32(subfix) + nPage).ToString().PadLeft(subfix.Length, '0') + imageType;
+                        suffix = suffix.Replace("#", "0");
+                        fileName = strOutputPath + "\\" + (Convert.ToInt32(prefix) + nPage).ToString().PadLeft(prefix.Length, '0') + strFileName + (Convert.ToInt32(suffix) + nPage).ToString().PadLeft(suffix.Length, '0') + imageType;
                     }
                     else if (prefix.Length != 0)
                     {
                         prefix = prefix.Replace("#", "0");
                         fileName = strOutputPath + "\\" + (Convert.ToInt32(prefix) + nPage).ToString().PadLeft(prefix.Length, '0') + strFileName + imageType;
                     }
-                    else if (subfix.Length != 0)
+                    else if (suffix.Length != 0)
                     {
-                        subfix = subfix.Replace("#", "0");
-                        fileName = strOutputPath + "\\" + strFileName + (Convert.ToInt32(subfix) + nPage).ToString().PadLeft(subfix.Length, '0')+ imageType;
+                        suffix = suffix.Replace("#", "0");
+                        fileName = strOutputPath + "\\" + strFileName + (Convert.ToInt32(suffix) + nPage).ToString().PadLeft(suffix.Length, '0')+ imageType;
                     }
                     else
                     {
@@ -260,19 +260,19 @@ namespace QuaroRia
                 }
                 else
                 {//拉丁字母
-                    if (prefix.Length != 0 && subfix.Length != 0)
+                    if (prefix.Length != 0 && suffix.Length != 0)
                     {
                         // "#" stands for A, i.e. 1 in the letter system; "A" with page 2 gives
                         // 1+2=3, which is "C". PadLeft adds leading A's to reach the template
                         // width.
                         prefix = prefix.Replace("#", "A");
-                        subfix = subfix.Replace("#", "A");
+                        suffix = suffix.Replace("#", "A");
 
                         int n1 = FromNumberSystem26(prefix)+nPage;
-                        int n2 = FromNumberSystem26(subfix)+nPage;
+                        int n2 = FromNumberSystem26(suffix)+nPage;
 
 
-                        fileName = strOutputPath + "\\" + ToNumberSystem26(n1).PadLeft(prefix.Length, 'A') + strFileName + ToNumberSystem26(n2).PadLeft(subfix.Length, 'A') + imageType;
+                        fileName = strOutputPath + "\\" + ToNumberSystem26(n1).PadLeft(prefix.Length, 'A') + strFileName + ToNumberSystem26(n2).PadLeft(suffix.Length, 'A') + imageType;
                     }
                     else if (prefix.Length != 0)
                     {
@@ -280,11 +280,11 @@ namespace QuaroRia
                         int n1 = FromNumberSystem26(prefix) + nPage;
                         fileName = strOutputPath + "\\" + ToNumberSystem26(n1).PadLeft(prefix.Length, 'A') + strFileName + imageType;
                     }
-                    else if (subfix.Length != 0)
+                    else if (suffix.Length != 0)
                     {
-                        subfix = subfix.Replace("#", "A");
-                        int n1 = FromNumberSystem26(subfix) + nPage;
-                        fileName = strOutputPath + "\\" + strFileName + ToNumberSystem26(n1).PadLeft(subfix.Length, 'A')+ imageType;
+                        suffix = suffix.Replace("#", "A");
+                        int n1 = FromNumberSystem26(suffix) + nPage;
+                        fileName = strOutputPath + "\\" + strFileName + ToNumberSystem26(n1).PadLeft(suffix.Length, 'A')+ imageType;
                     }
                     else
                     {
