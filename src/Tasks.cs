@@ -592,7 +592,7 @@ namespace QuaroRia
             }
         }
 
-        #region MyFun
+        #region 自定义函数
 
         public void start()
         {
