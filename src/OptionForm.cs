@@ -281,8 +281,8 @@ namespace QuaroRia
                     }
                     // GrayScale 1 checks grayscale and 0 checks colour. Any other value leaves
                     // both unchecked, which updateSettings then stores as 0.
-                    radioButton_bmpGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
-                    radioButton_bmpColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
+                    radioButton_bmpGrayscale.Checked = (m_opi.GrayScale == 1);
+                    radioButton_bmpColorized.Checked = (m_opi.GrayScale == 0);
                     break;
                 case 1:
                     groupBox_bmpSetting.Visible = false;
@@ -311,16 +311,14 @@ namespace QuaroRia
 
                     comboBox_tiffBitCount.SelectedIndex = m_opi.BitCount;
                     // Values outside 0..6 leave every compression button unchecked.
-                    int tiffCompress = m_opi.TiffCompress;
-                    radioButton_tiffCompress0.Checked = (tiffCompress == 0) ? true : false;
-                    radioButton_tiffCompress1.Checked = (tiffCompress == 1) ? true : false;
-                    radioButton_tiffCompress2.Checked = (tiffCompress == 2) ? true : false;
-                    radioButton_tiffCompress3.Checked = (tiffCompress == 3) ? true : false;
-                    radioButton_tiffCompress4.Checked = (tiffCompress == 4) ? true : false;
-                    radioButton_tiffCompress5.Checked = (tiffCompress == 5) ? true : false;
-                    radioButton_tiffCompress6.Checked = (tiffCompress == 6) ? true : false;
-                    int tiffIsAppend = m_opi.Tiff_IsAppend;
-                    checkBox_tiffAppend.Checked = (tiffIsAppend == 1) ? true : false;
+                    radioButton_tiffCompress0.Checked = (m_opi.TiffCompress == 0);
+                    radioButton_tiffCompress1.Checked = (m_opi.TiffCompress == 1);
+                    radioButton_tiffCompress2.Checked = (m_opi.TiffCompress == 2);
+                    radioButton_tiffCompress3.Checked = (m_opi.TiffCompress == 3);
+                    radioButton_tiffCompress4.Checked = (m_opi.TiffCompress == 4);
+                    radioButton_tiffCompress5.Checked = (m_opi.TiffCompress == 5);
+                    radioButton_tiffCompress6.Checked = (m_opi.TiffCompress == 6);
+                    checkBox_tiffAppend.Checked = (m_opi.Tiff_IsAppend == 1);
                     break;
                 case 3:
                     groupBox_bmpSetting.Visible = false;
@@ -332,8 +330,8 @@ namespace QuaroRia
                     groupBox_tgaSetting.Visible = false;
 
                     comboBox_pngBitCount.SelectedIndex = m_opi.BitCount;
-                    radioButton_pngGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
-                    radioButton_pngColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
+                    radioButton_pngGrayscale.Checked = (m_opi.GrayScale == 1);
+                    radioButton_pngColorized.Checked = (m_opi.GrayScale == 0);
                     break;
                 case 4:
                     groupBox_bmpSetting.Visible = false;
@@ -348,8 +346,8 @@ namespace QuaroRia
                     // depth here. For example, index 1 is 8-bit for BMP, TIFF, PNG and PCX but
                     // 4-bit for GIF. Indexes above 2 show as 0 (8-bit).
                     comboBox_gifBitCount.SelectedIndex = (m_opi.BitCount > 2) ? 0 : m_opi.BitCount;
-                    radioButton_gifGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
-                    radioButton_gifColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
+                    radioButton_gifGrayscale.Checked = (m_opi.GrayScale == 1);
+                    radioButton_gifColorized.Checked = (m_opi.GrayScale == 0);
                     break;
                 case 5:
                     groupBox_bmpSetting.Visible = false;
@@ -361,8 +359,8 @@ namespace QuaroRia
                     groupBox_tgaSetting.Visible = false;
 
                     comboBox_pcxBitCount.SelectedIndex = m_opi.BitCount;
-                    radioButton_pcxGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
-                    radioButton_pcxColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
+                    radioButton_pcxGrayscale.Checked = (m_opi.GrayScale == 1);
+                    radioButton_pcxColorized.Checked = (m_opi.GrayScale == 0);
                     break;
                 case 6:
                     groupBox_bmpSetting.Visible = false;
@@ -376,8 +374,8 @@ namespace QuaroRia
                     // The TGA list is "24", "8", "4", with no 1-bit entry. Index 3, valid for the
                     // four-entry formats, shows as 0 here.
                     comboBox_tgaBitCount.SelectedIndex = (m_opi.BitCount > 2) ? 0 : m_opi.BitCount;
-                    radioButton_tgaGrayscale.Checked = (m_opi.GrayScale == 1) ? true : false;
-                    radioButton_tgaColorized.Checked = (m_opi.GrayScale == 0) ? true : false;
+                    radioButton_tgaGrayscale.Checked = (m_opi.GrayScale == 1);
+                    radioButton_tgaColorized.Checked = (m_opi.GrayScale == 0);
                     break;
                 // An unknown format hides every format group.
                 default:

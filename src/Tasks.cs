@@ -400,7 +400,7 @@ namespace QuaroRia
 					        nBits=4;
 				        else
 					        nBits=1;
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
 				        SetImageBits(hImg, nBits);
                         imageType=".bmp";
                         break;
@@ -431,8 +431,8 @@ namespace QuaroRia
 
 				        SetImageBits(hImg, nBits);
 				        SetTiffComression(hImg, m_opi.TiffCompress);
-				        SetTiffMutableFrames(hImg, m_opi.Tiff_IsAppend == 1 ? true : false);
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetTiffMutableFrames(hImg, m_opi.Tiff_IsAppend == 1);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
                         imageType=".tiff";
                         break;
                         }
@@ -449,7 +449,7 @@ namespace QuaroRia
 					        nBits=1;
 
 				        SetImageBits(hImg, nBits);
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
                         imageType=".png";
                         break;
                         }
@@ -464,7 +464,7 @@ namespace QuaroRia
 					        nBits=1;
 
 				        SetImageBits(hImg, nBits);
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
                         imageType=".gif";
                         break;
                         }
@@ -480,7 +480,7 @@ namespace QuaroRia
 				        else
 					        nBits=1;
 				        SetImageBits(hImg, nBits);
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
                         imageType=".pcx";
                         break;
                         }
@@ -494,7 +494,7 @@ namespace QuaroRia
 				        else
 					        nBits=4;
 				        SetImageBits(hImg, nBits);
-				        SetImageGrayScale(hImg, m_opi.GrayScale == 1 ? true : false);
+				        SetImageGrayScale(hImg, m_opi.GrayScale == 1);
                         imageType=".tga";
                         break;
                         }
@@ -549,7 +549,7 @@ namespace QuaroRia
                     }
 		            // 0 means success; bFailed remembers any page that failed, for the final state
 		            // reported below.
-		            nResult = ExportSingleImage(hPdf, hImg, page, imageName, m_opi.Tiff_IsAppend == 1 ? true : false);
+		            nResult = ExportSingleImage(hPdf, hImg, page, imageName, m_opi.Tiff_IsAppend == 1);
                     if (nResult != 0) bFailed = true;
                     if (nResult == 0 && Tasks.PageProgressDelegateMethod != null)
                     {
