@@ -75,7 +75,6 @@ namespace QuaroRia
                     savePath = ini.IniReadValue("General", "SavePath");
                     pageRange = Convert.ToInt32(ini.IniReadValue("Page", "PageRange"));
                     customPages = ini.IniReadValue("Page", "CustomPages");
-                    ini.IniReadValue("Name", "Prefix");
                    useTemplate = Convert.ToInt32(ini.IniReadValue("Name", "UseTemplate"));
                    replaceMode = Convert.ToInt32(ini.IniReadValue("Name", "ReplaceMode"));
                    template = ini.IniReadValue("Name", "Template");
